@@ -72,7 +72,7 @@ namespace PlatformTools.Platform.Playstation
 			if (_config == null)
 			{
 				// Fails hard so a missing asset stops startup rather than leaving Config null.
-				throw new Exception("Missing config for MsStore");
+				throw new Exception("Missing config for Playstation");
 			}
 			CreateManagers();
 		}

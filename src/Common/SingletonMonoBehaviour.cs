@@ -1,0 +1,21 @@
+using UnityEngine;
+
+namespace PlatformTools.Common
+{
+	public class SingletonMonoBehaviour<T> : MonoBehaviour where T : MonoBehaviour
+	{
+		private static T _instance;
+
+		public static T Instance
+		{
+			get
+			{
+				if (_instance == null)
+				{
+					_instance = FindObjectOfType<T>();
+				}
+				return _instance;
+			}
+		}
+	}
+}

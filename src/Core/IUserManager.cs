@@ -1,0 +1,7 @@
+namespace PlatformTools.Core
+{
+	public interface IUserManager
+	{
+		bool SignedIn { get; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace PlatformTools.Core
+{
+	public enum UserType
+	{
+		Friend
+	}
+}
